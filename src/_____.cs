@@ -182,7 +182,7 @@ public class 計算処理用 : MonoBehaviour
     /// </summary>
     public float レイノルズ数を計算する(float 入力流速, float 入力内径)
     {
-        レイノルズ数 = 密度 * 入力流速 * 入力内径 / 動粘度;
+        レイノルズ数 = 入力流速 * 入力内径 / 動粘度;
         return レイノルズ数;
     }
 

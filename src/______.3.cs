@@ -1176,9 +1176,9 @@ public class データ管理用 : MonoBehaviour
         else if(項目 == "輸液")
         {
         // For the infusion and transfusion presets, the inner diameter is given as a needle gauge
-        // in the "ゲージ" unit, not as a length. The tube length is in mm.
+        // in the "Gauge" unit, not as a length. The tube length is in mm.
         PlayerPrefs.SetFloat("内径", 22f);
-        PlayerPrefs.SetString("内径単位", "ゲージ");
+        PlayerPrefs.SetString("内径単位", "Gauge");
         PlayerPrefs.SetFloat("長さ", 35f);
         PlayerPrefs.SetString("長さ単位", "mm");
         PlayerPrefs.SetFloat("曲率半径", 10f);
@@ -1201,7 +1201,7 @@ public class データ管理用 : MonoBehaviour
         PlayerPrefs.SetString("結果用圧力単位", "cmH2O");
         PlayerPrefs.SetString("遷移状態計算法", "線形補間");
         PlayerPrefs.SetInt("流体状態0", 0);
-        PlayerPrefs.SetInt("流体状態1", 1);
+        PlayerPrefs.SetInt("流体状態1", 2);
         PlayerPrefs.Save(); // PlayerPrefsの保存を確実にする
         }
         else if(項目 == "輸血")
@@ -1209,7 +1209,7 @@ public class データ管理用 : MonoBehaviour
         // Transfusion is the same as infusion except for density, viscosity and the fluid-state
         // indices.
         PlayerPrefs.SetFloat("内径", 22f);
-        PlayerPrefs.SetString("内径単位", "ゲージ");
+        PlayerPrefs.SetString("内径単位", "Gauge");
         PlayerPrefs.SetFloat("長さ", 35f);
         PlayerPrefs.SetString("長さ単位", "mm");
         PlayerPrefs.SetFloat("曲率半径", 10f);
