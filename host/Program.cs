@@ -171,7 +171,8 @@ namespace KankuSim
             }
             catch (Exception e)
             {
-                Console.Error.WriteLine(e is TargetInvocationException && e.InnerException != null ? e.InnerException : e);
+                // A script's exception is printed whole, as Unity logs it; a mistyped line in one line.
+                Console.Error.WriteLine(e is TargetInvocationException && e.InnerException != null ? e.InnerException.ToString() : e.Message);
             }
             Scene.Send("Update");
             if (Application.quitRequested) End();
