@@ -220,8 +220,9 @@ namespace KankuSim
                     else if (value is GameObject gameObject)
                     {
                         if (!gameObject.activeSelf) output.WriteLine($"  {field.Name}: hidden");
-                        Color32 colour = gameObject.GetComponent<Image>().color;
-                        if (gameObject.GetComponent<Image>().color != Color.white) output.WriteLine($"  {field.Name}: colour {colour.r},{colour.g},{colour.b}");
+                        Color colour = gameObject.GetComponent<Image>().color;
+                        Color32 bytes = colour;
+                        if (colour != Color.white) output.WriteLine($"  {field.Name}: colour {bytes.r},{bytes.g},{bytes.b}");
                         Sprite sprite = gameObject.GetComponent<SpriteRenderer>().sprite;
                         if (sprite != null) output.WriteLine($"  {field.Name}: picture {sprite.name}");
                     }
