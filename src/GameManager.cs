@@ -2176,7 +2176,7 @@ public class GameManager : MonoBehaviour
                     // every unit button in the loop at the end.
                     処理用単位リスト = new List<string> { "", "", "", "", "" };
                     単位Text.text = "度";
-                    入力内容Text.text = 管曲率半径リスト[管番号 - 1].ToString();
+                    入力内容Text.text = 管曲率角度リスト[管番号 - 1].ToString();
                     if (言語設定 == "EN")
                     {
                         決定テキスト.text = "Apply";
@@ -2329,7 +2329,7 @@ public class GameManager : MonoBehaviour
                     }
                     処理用単位リスト = new List<string> { "", "", "", "", "" };
                     単位Text.text = "°";
-                    入力内容Text.text = 曲率半径.ToString();
+                    入力内容Text.text = 曲率角度.ToString();
                     if (言語設定 == "EN")
                     {
                         決定テキスト.text = "Apply";
@@ -2764,47 +2764,50 @@ public class GameManager : MonoBehaviour
             switch (管設定内容)
             {
                 case "内径":
+                    float 入力内径 = float.Parse(入力内容Text.text);
+                    if (内径単位リスト[選択単位番号] == "Gauge")
+                    {
+                        入力内径 = Mathf.Round(入力内径);
+                        if (入力内径 > 30)
+                        {
+                            入力内径 = 30;
+                        }
+                        else if (入力内径 < 7)
+                        {
+                            入力内径 = 7;
+                        }
+                    }
                     switch (管番号)
                     {
                         case 1:
-                            管1内径 = float.Parse(入力内容Text.text);
+                            管1内径 = 入力内径;
                             管1内径単位 = 内径単位リスト[選択単位番号];
                             break;
                         case 2:
-                            管2内径 = float.Parse(入力内容Text.text);
+                            管2内径 = 入力内径;
                             管2内径単位 = 内径単位リスト[選択単位番号];
                             break;
                         case 3:
-                            管3内径 = float.Parse(入力内容Text.text);
+                            管3内径 = 入力内径;
                             管3内径単位 = 内径単位リスト[選択単位番号];
                             break;
                         case 4:
-                            管4内径 = float.Parse(入力内容Text.text);
+                            管4内径 = 入力内径;
                             管4内径単位 = 内径単位リスト[選択単位番号];
                             break;
                         case 5:
-                            管5内径 = float.Parse(入力内容Text.text);
+                            管5内径 = 入力内径;
                             管5内径単位 = 内径単位リスト[選択単位番号];
                             break;
                         case 6:
-                            管6内径 = float.Parse(入力内容Text.text);
+                            管6内径 = 入力内径;
                             管6内径単位 = 内径単位リスト[選択単位番号];
                             break;
                     }
+                    管内径リスト[管番号 - 1] = 入力内径;
+                    管内径単位リスト[管番号 - 1] = 内径単位リスト[選択単位番号];
                     break;
                 case "長さ":
-                    if (長さ単位 == "Gauge")
-                    {
-                        長さ = Mathf.Round(長さ);
-                        if (長さ > 30)
-                        {
-                            長さ = 30;
-                        }
-                        else if (長さ < 7)
-                        {
-                            長さ = 7;
-                        }
-                    }
                     switch (管番号)
                     {
                         case 1:
@@ -2832,6 +2835,8 @@ public class GameManager : MonoBehaviour
                             管6長さ単位 = 長さ単位リスト[選択単位番号];
                             break;
                     }
+                    管長さリスト[管番号 - 1] = float.Parse(入力内容Text.text);
+                    管長さ単位リスト[管番号 - 1] = 長さ単位リスト[選択単位番号];
                     break;
                 case "曲率半径":
                     switch (管番号)
@@ -2856,11 +2861,32 @@ public class GameManager : MonoBehaviour
                             break;
                     }
                     管曲率半径単位リスト[管番号 - 1] = 曲率半径単位リスト[選択単位番号];
-                    // A zero side-lumen radius sets that lumen's bend angle to 0 in 管曲率角度リスト and
-                    // leaves the stored radius unchanged.
+                    // A zero side-lumen radius sets that lumen's bend angle to 0 and leaves the stored
+                    // radius unchanged.
                     if (入力内容Text.text == "0")
                     {
                         管曲率角度リスト[管番号 - 1] = 0;
+                        switch (管番号)
+                        {
+                            case 1:
+                                管1曲率角度 = 0;
+                                break;
+                            case 2:
+                                管2曲率角度 = 0;
+                                break;
+                            case 3:
+                                管3曲率角度 = 0;
+                                break;
+                            case 4:
+                                管4曲率角度 = 0;
+                                break;
+                            case 5:
+                                管5曲率角度 = 0;
+                                break;
+                            case 6:
+                                管6曲率角度 = 0;
+                                break;
+                        }
                         break;
                     }
                     else
@@ -2886,6 +2912,7 @@ public class GameManager : MonoBehaviour
                                 管6曲率半径 = float.Parse(入力内容Text.text);
                                 break;
                         }
+                        管曲率半径リスト[管番号 - 1] = float.Parse(入力内容Text.text);
                     }
                     break;
                 case "曲率角度":
@@ -2910,6 +2937,7 @@ public class GameManager : MonoBehaviour
                             管6曲率角度 = float.Parse(入力内容Text.text);
                             break;
                     }
+                    管曲率角度リスト[管番号 - 1] = float.Parse(入力内容Text.text);
                     break;
                 case "粗度":
                     switch (管番号)
@@ -2933,6 +2961,7 @@ public class GameManager : MonoBehaviour
                             管6絶対粗度 = float.Parse(入力内容Text.text);
                             break;
                     }
+                    管絶対粗度リスト[管番号 - 1] = float.Parse(入力内容Text.text);
                     break;
             }
             // A non-zero radius leads straight into the angle panel for the same lumen. Any other
@@ -2953,21 +2982,21 @@ public class GameManager : MonoBehaviour
                 case "内径":
                     内径単位 = 内径単位リスト[選択単位番号];
                     内径 = float.Parse(入力内容Text.text);
+                    if (内径単位 == "Gauge")
+                    {
+                        内径 = Mathf.Round(内径);
+                        if (内径 > 30)
+                        {
+                            内径 = 30;
+                        }
+                        else if (内径 < 7)
+                        {
+                            内径 = 7;
+                        }
+                    }
                     break;
                 case "長さ":
                     長さ単位 = 長さ単位リスト[選択単位番号];
-                    if (長さ単位 == "Gauge")
-                    {
-                        長さ = Mathf.Round(長さ);
-                        if (長さ > 30)
-                        {
-                            長さ = 30;
-                        }
-                        else if (長さ < 7)
-                        {
-                            長さ = 7;
-                        }
-                    }
                     長さ = float.Parse(入力内容Text.text);
                     break;
                 case "曲率半径":

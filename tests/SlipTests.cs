@@ -1,7 +1,7 @@
 using System.Linq;
 using Xunit;
 
-/// <summary>The calculation slips of issue 4, each through the scenes as the start builds them.</summary>
+/// <summary>The slips of the calculation and the keypad panels, each through the scenes as the start builds them.</summary>
 public class SlipTests : SceneTest
 {
     [Fact]
@@ -90,5 +90,36 @@ public class SlipTests : SceneTest
         Run("タイトル画面.デフォルトセットロード 輸液");
 
         Assert.Equal("水 40℃ ", GameManager.流体状態表示Text.text);
+    }
+
+    [Fact]
+    public void Keypad_panels_open_on_their_own_values_and_hold_a_gauge_to_the_table()
+    {
+        Run("タイトル画面.デフォルトセットロード 挿管チューブ", "GameManager.パネル立ち上げ 曲率半径");
+        Enter("5");
+        Enter("90");
+        Run("GameManager.パネル立ち上げ 曲率半径", "GameManager.パネル決定", "GameManager.パネル決定");
+        Assert.Equal("5 m  90 °", GameManager.曲率Text.text);
+
+        Run("GameManager.管情報オン 0", "GameManager.パネル立ち上げ 管1内径", "GameManager.単位切り替え 1");
+        Enter("6");
+        Run("GameManager.パネル立ち上げ 管1内径", "GameManager.パネル決定");
+        Assert.Equal("6\n(cm)", GameManager.管1内径Text.text);
+
+        Run("GameManager.パネル立ち上げ 管1曲率半径");
+        Enter("5");
+        Enter("90");
+        Run("GameManager.パネル立ち上げ 管1曲率半径", "GameManager.パネル決定", "GameManager.パネル決定");
+        Assert.Equal("5\n(m)\n90°", GameManager.管1曲率半径Text.text);
+        Run("GameManager.パネル立ち上げ 管1曲率半径");
+        Enter("0");
+        Assert.Equal("なし", GameManager.管1曲率半径Text.text);
+
+        Run("GameManager.パネル立ち上げ 内径", "GameManager.単位切り替え 3");
+        Enter("40");
+        Assert.Equal("30 Gauge", GameManager.内径Text.text);
+        Run("GameManager.パネル立ち上げ 管1内径", "GameManager.単位切り替え 3");
+        Enter("5");
+        Assert.Equal("7\n(Gauge)", GameManager.管1内径Text.text);
     }
 }
