@@ -51,6 +51,10 @@ namespace KankuSim
                     if (other != null) field.SetValue(script, other);
                     else if (ObjectTypes.Contains(field.FieldType) && field.GetValue(script) == null)
                         field.SetValue(script, SceneObject(field.Name, field.FieldType));
+                    // As Unity's serializer does, a list field starts empty and a string field "", never null.
+                    else if (field.FieldType == typeof(string) && field.GetValue(script) == null) field.SetValue(script, "");
+                    else if (field.FieldType.IsGenericType && field.FieldType.GetGenericTypeDefinition() == typeof(List<>) && field.GetValue(script) == null)
+                        field.SetValue(script, Activator.CreateInstance(field.FieldType));
                 }
         }
 

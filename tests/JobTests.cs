@@ -348,7 +348,8 @@ public class JobTests : SceneTest
         Run("タイトル画面.英語に変更", "タイトル画面.データロード 0", "GameManager.管情報オン 0");
         Graph("流量", "50", "150", "50");
         Assert.True(GameManager.グラフデータ出力ボタン.activeSelf);
-        Run("データ管理用.データ出力");
+        // Lumen 3, on after the graph, has no data but its block is written whole.
+        Run("GameManager.管情報オン 2", "データ管理用.データ出力");
 
         データ管理用 data = host.Scene.Get<データ管理用>();
         string downloads = Path.Combine(folder, "Downloads");
@@ -362,6 +363,7 @@ public class JobTests : SceneTest
         Assert.Equal(new[] { 50f, 100f, 150f }, Row(csv, "Flow Rate"));
         Assert.Equal(Row(csv, "Velocity")[1], Row(csv, "Lum.1 Velocity")[1], 4);
         Assert.Equal(Row(csv, "Main Total ΔP")[2] * 2, Row(csv, "Total ΔP")[2], 5);
+        Assert.Equal("Lum.3 Hemolysis Rate,%,", string.Join(",", csv[^1]));
         Run("データ管理用.データ出力パネル閉じる");
         Assert.False(data.データ出力パネル.activeSelf);
     }
