@@ -228,10 +228,8 @@ public class 言語設定本体 : MonoBehaviour
         流体の設定.text         = "流体の設定";           
         閉じるボタン2.text      = "閉じる";                  
 
-        // This text states that kinematic viscosity is density divided by viscosity. The English
-        // version states viscosity divided by density, so the two languages give different
-        // definitions.
-        密度動粘度のヒント.text = "密度は体積当たり重量、動粘度は密度÷粘性率。以下は参考値";
+        // Kinematic viscosity is viscosity divided by density, as in the English text.
+        密度動粘度のヒント.text = "密度は体積当たり重量、動粘度は粘性率÷密度。以下は参考値";
         既存のデータを使用する場合.text = "※既存のデータを使用する場合、以下を入力";
         水ボタン.text           = "水";
         空気ボタン.text         = "空気"; 

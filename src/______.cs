@@ -44,6 +44,8 @@ public class グラフ作成用 : MonoBehaviour
         x単位.text = 入力x軸単位;
         y単位.text = 入力y軸単位;
 
+        // The previous picture is released before a new one is made.
+        if (グラフ画像 != null) Destroy(グラフ画像);
         グラフ画像 = new Texture2D(幅, 高さ);
         Color 背景色 = Color.white;
         // 背景を白で塗る
@@ -58,10 +60,12 @@ public class グラフ作成用 : MonoBehaviour
       float minY = Mathf.Min(y軸データ.ToArray());
       float maxY = Mathf.Max(y軸データ.ToArray());
 
-      // A zero range occurs when every value is equal or only one point exists. It makes the
-      // divisions below produce NaN or infinity, which then reach Mathf.RoundToInt.
+      // A zero range occurs when every value is equal or only one point exists. It is taken as one
+      // base unit, so the divisions below stay finite and a steady series lies on the lowest line.
       float rangeX = maxX - minX;
       float rangeY = maxY - minY;
+      if (rangeX == 0) rangeX = 1;
+      if (rangeY == 0) rangeY = 1;
 
     int グラフ幅 = 幅 - 左余白 - 右余白;
     int グラフ高 = 高さ - 上余白 - 下余白;

@@ -11,6 +11,9 @@ namespace UnityEngine
     public class Object
     {
         public string name;
+
+        // Memory is left to the garbage collector.
+        public static void Destroy(Object obj) { }
     }
 
     public class Component : Object
@@ -167,7 +170,12 @@ namespace UnityEngine
         public static float Floor(float f) => (float)Math.Floor(f);
         public static int FloorToInt(float f) => (int)Math.Floor(f);
         public static float Round(float f) => (float)Math.Round(f);
-        public static int RoundToInt(float f) => (int)Math.Round(f);
+        // NaN, or a value outside int, gives int.MinValue, as the player's conversion does.
+        public static int RoundToInt(float f)
+        {
+            double r = Math.Round(f);
+            return r >= int.MinValue && r <= int.MaxValue ? (int)r : int.MinValue;
+        }
         public static int Max(int a, int b) => Math.Max(a, b);
 
         // An empty array gives 0.

@@ -340,6 +340,11 @@ public class JobTests : SceneTest
         Assert.Equal("間隔の値を入力してください。", GameManager.注意書きText.text);
         Run("GameManager.パネルキャンセル", "GameManager.パネルキャンセル", "GameManager.パネルキャンセル");
         Assert.False(GameManager.設定変更Canvas.activeSelf);
+
+        // Past 3400 m/sec every point gives the same loss; that steady series still draws its line.
+        Run("GameManager.変数切り替え 流速");
+        Graph("流速", "4000", "6000", "1000");
+        Assert.Equal(Color.red, graph.グラフ1.texture.GetPixel(500, 100));
     }
 
     [Fact]
@@ -366,6 +371,19 @@ public class JobTests : SceneTest
         Assert.Equal("Lum.3 Hemolysis Rate,%,", string.Join(",", csv[^1]));
         Run("データ管理用.データ出力パネル閉じる");
         Assert.False(data.データ出力パネル.activeSelf);
+
+        // From pressure, with a bent main tube, the straight and bend rows add up to the totals.
+        File.Delete(Path.Combine(downloads, data.ファイル名Text.text));
+        Run("GameManager.パネル立ち上げ 曲率半径");
+        Enter("5");
+        Enter("90");
+        Run("GameManager.変数切り替え 圧力");
+        Graph("圧力", "1", "10", "3");
+        Run("データ管理用.データ出力");
+        csv = Csv();
+        foreach (string block in new[] { "", "Main " })
+            for (int i = 0; i < 4; i++)
+                Assert.Equal(Row(csv, block + "Total ΔP")[i], Row(csv, block + "Straight ΔP")[i] + Row(csv, block + "Bend ΔP")[i], 4);
     }
 
     [Fact]
@@ -415,6 +433,7 @@ public class JobTests : SceneTest
             string suffix = language == "EN" ? "英語Spr" : "日本語Spr";
             Assert.Equal("水" + suffix, labels.水のヒント.GetComponent<SpriteRenderer>().sprite.name);
             Assert.Equal("管腔" + suffix, labels.管腔のヒント.GetComponent<SpriteRenderer>().sprite.name);
+            Assert.Contains(language == "EN" ? "visc./density" : "粘性率÷密度", labels.密度動粘度のヒント.text);
             Run("GameManager.タイトルへ");
         }
     }
