@@ -3159,27 +3159,26 @@ public class GameManager : MonoBehaviour
         // Zero returns "0" early: the digit counting below would give an integer part of 0, and
         // the leading-zero test would then send it down the fractional branch.
         if (数値 == 0f) return "0";
-        // The integer part is used only for its printed length. For example, 1234.567 gives 1234,
+        // The integer part is used for its printed length. For example, 1234.567 gives 1234,
         // which is 4 characters long.
-        int 整数部桁数 = (int)Mathf.Floor(数値);
-        int 整数部桁数文字数 = 整数部桁数.ToString().Length;
+        int 整数部 = (int)Mathf.Floor(数値);
+        int 整数部桁数 = 整数部.ToString().Length;
         // Values with seven or more integer digits switch to mantissa × 10^(exponent) form, so
         // 12345678 prints as "1.235 × 10^(+7)".
-        if (整数部桁数文字数 >= 7)
+        if (整数部桁数 >= 7)
         {
             string[] 分割 = 数値.ToString("E3").Split('E');
             int 指数部 = int.Parse(分割[1]);
             return string.Format("{0} × 10^({1}{2})", 分割[0], 指数部 >= 0 ? "+" : "", 指数部);
         }
-        if (整数部桁数 != 0)
+        if (整数部 != 0)
         {
             // Keeps six digits in total. For example, 1234.567 keeps 6 − 4 = 2 decimals and prints
             // 1234.57; a 6-digit integer part keeps none.
-            int 小数点有効桁数 = Mathf.Max(0, 6 - 整数部桁数文字数);
-            float 計算用 = (float)System.Math.Round(数値, 小数点有効桁数);
-            return 計算用.ToString();
+            int 小数点有効桁数 = Mathf.Max(0, 6 - 整数部桁数);
+            return ((float)System.Math.Round(数値, 小数点有効桁数)).ToString();
         }
-        // 整数部桁数が0なら
+        // 整数部が0なら
         string 計算用文字列 = 数値.ToString();
         string 指数表記文字列 = 数値.ToString("E3");
         // A fraction whose text has '0' at positions 2 and 3 (for example "0.00123") goes to

@@ -178,10 +178,8 @@ public class グラフ作成用 : MonoBehaviour
           {
               for (int xo = -太さ; xo <= 太さ; xo++)
               {
-                  // The x offset is taken from yo and the y offset from xo. Both loops cover the
-                  // same span, so the brush is still a (2*太さ+1)-pixel square centred on the point.
-                  int px = x0 + yo;
-                  int py = y0 + xo;
+                  int px = x0 + xo;
+                  int py = y0 + yo;
                   // 範囲内なら描画（簡単な範囲チェック）
                   if (px >= 左余白 && px < 幅 - 右余白 && py >= 下余白 && py < 高さ - 上余白)
                   グラフ画像.SetPixel(px, py, color);

@@ -17,7 +17,7 @@ public class 画面サイズ固定 : MonoBehaviour
     {
         // Ratio of the window shape to the target. For example, a 4:3 window gives 1.333 / 1.778 =
         // 0.75, so the view keeps three quarters of the height.
-        float windowAspect = (float)Screen.width / (float)Screen.height;
+        float windowAspect = (float)Screen.width / Screen.height;
         float scaleHeight = windowAspect / targetAspect;
         Camera cam = GetComponent<Camera>();
 
